@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class PortaParaAlmoxarifadoScript : MonoBehaviour {
+
+    private void Start()
+    {
+        // Only the target scene is set here; the single door animation scene loads first.
+        this.GetComponent<GuiMessageCommand>().OnClickResposta += PortaEntradaAlmoxarifadoScript_OnClickResposta;
+    }
+
+    void PortaEntradaAlmoxarifadoScript_OnClickResposta()
+    {
+        GameGlobalVariables.CenaCarregarAoAbrirPorta = "CenaSalaAlmoxarifado";
+        Application.LoadLevel("CenaPortaSimplesAbrindo");
+    }
+
+    private void Update()
+    {
+        
+    }
+
+
+}
