@@ -63,9 +63,10 @@ public class HudPlayerScript : MonoBehaviour {
 		
 		Debug.Log(sanidadeExibicao);
 		
-		// Stays at zero or below, so the load is requested on every frame until the scene changes.
+		// At zero the kept HUD sends the player to the game-over scene once, then leaves.
 		if (sanidadeExibicao <= 0){
 			Application.LoadLevel("CenaGameOver");
+			Destroy(gameObject);
 		}
 	}
 	
