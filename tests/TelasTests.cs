@@ -14,8 +14,8 @@ public class TelasTests : TesteCena {
 		Assert.False(Rodar(1));
 		Assert.Equal(-10 * MathF.Sin(MathF.PI / 18), camera.position.x, 2);
 		Assert.Equal(new[] {
-			"texture GameNameTexture Rect { x = 256, y = 320, width = 512, height = 128 }",
-			"texture TecleEnter Rect { x = 384, y = 490, width = 256, height = 32 }" }, GUI.Drawn.Select(d => d.ToString()));
+			"texture GameNameTexture (256, 320, 512, 128)",
+			"texture TecleEnter (384, 490, 256, 32)" }, GUI.Drawn.Select(d => d.ToString()));
 		
 		Input.SetKey(KeyCode.Return, true);
 		Assert.True(Engine.Frame(Quadro));
@@ -27,7 +27,7 @@ public class TelasTests : TesteCena {
 		Program.ConstruirCena("CenaIntroducao");
 		
 		Assert.False(Rodar(4.95f));
-		Assert.Equal("texture imagemIntroducao Rect { x = 0, y = 0, width = 1024, height = 768 }", GUI.Drawn.Single().ToString());
+		Assert.Equal("texture imagemIntroducao (0, 0, 1024, 768)", GUI.Drawn.Single().ToString());
 		Assert.InRange(RodarAteCarregar(), 0, 0.1f);
 		Assert.Equal("CenaEntradaHall", Application.loadedLevelName);
 		
@@ -57,7 +57,7 @@ public class TelasTests : TesteCena {
 		
 		Criar<GameOverObjectScript>("GameOver").GameOverTexture = Textura("GameOverTexture");
 		Assert.False(Rodar(6.9f));
-		Assert.Equal("texture GameOverTexture Rect { x = 0, y = 0, width = 1024, height = 768 }", GUI.Drawn.Single().ToString());
+		Assert.Equal("texture GameOverTexture (0, 0, 1024, 768)", GUI.Drawn.Single().ToString());
 		Assert.True(Rodar(0.2f));
 		Assert.Equal("CenaEntradaGame", Application.loadedLevelName);
 	}
@@ -66,7 +66,7 @@ public class TelasTests : TesteCena {
 	public void VitoriaVoltaAoTituloDepoisDeSeteSegundos () {
 		Criar<GameVencidoObjectScript>("GameVencido").GameVencidoTexture = Textura("GameVencidoTexture");
 		Assert.False(Rodar(6.9f));
-		Assert.Equal("texture GameVencidoTexture Rect { x = 0, y = 0, width = 1024, height = 768 }", GUI.Drawn.Single().ToString());
+		Assert.Equal("texture GameVencidoTexture (0, 0, 1024, 768)", GUI.Drawn.Single().ToString());
 		Assert.True(Rodar(0.2f));
 		Assert.Equal("CenaEntradaGame", Application.loadedLevelName);
 	}

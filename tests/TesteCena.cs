@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -12,10 +14,16 @@ public abstract class TesteCena {
 	
 	protected const float Quadro = 1 / 60f;
 	
+	// The scripts' static fields as the game starts (GameGlobalVariables, the keypad's code).
+	static readonly (FieldInfo, object)[] estadoInicial = typeof(PlayerScript).Assembly.GetTypes()
+		.SelectMany(tipo => tipo.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+		.Where(campo => !campo.IsLiteral && !campo.IsInitOnly)
+		.Select(campo => (campo, campo.GetValue(null))).ToArray();
+	
 	protected TesteCena () {
 		Engine.Reset();
-		foreach (Type tipo in typeof(PlayerScript).Assembly.GetTypes())
-			tipo.TypeInitializer?.Invoke(null, null);
+		foreach ((FieldInfo campo, object valor) in estadoInicial)
+			campo.SetValue(null, valor);
 	}
 	
 	// Runs frames for the given seconds; true if a level loaded.

@@ -9,7 +9,13 @@ namespace UnityEngine
 	public class Transform : Component
 	{
 		public Vector3 position;
-		public Quaternion rotation = new Quaternion(0, 0, 0, 1);
+		Quaternion normalized = new Quaternion(0, 0, 0, 1);
+
+		public Quaternion rotation
+		{
+			get { return normalized; }
+			set { normalized = Quaternion.From(System.Numerics.Quaternion.Normalize(value.Sys)); }
+		}
 
 		public Vector3 eulerAngles
 		{

@@ -111,7 +111,10 @@ namespace UnityEngine
 	{
 		public record Item(string kind, string content, Rect position)
 		{
-			public override string ToString() { return kind + " " + content + " " + position; }
+			public override string ToString()
+			{
+				return kind + " " + content + " (" + position.x + ", " + position.y + ", " + position.width + ", " + position.height + ")";
+			}
 		}
 
 		// What OnGUI drew in the last frame.
