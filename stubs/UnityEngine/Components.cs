@@ -55,7 +55,7 @@ namespace UnityEngine
 	{
 		public bool enabled = true;
 		public Material[] materials = { new Material() };
-		public Material material { get { return materials[0]; } set { materials[0] = value; } }
+		public Material material { get { return materials[0]; } }
 		public bool isVisible { get { return enabled && gameObject.active; } }
 	}
 
@@ -85,10 +85,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class Collider : Component
-	{
-		public bool enabled = true;
-	}
+	public class Collider : Component { }
 
 	public class BoxCollider : Collider { }
 
@@ -121,7 +118,6 @@ namespace UnityEngine
 	{
 		public static readonly List<AudioClip> ClipsPlayedAtPoint = new List<AudioClip>();
 
-		public AudioClip clip;
 		public bool isPlaying;
 		public float time;
 
