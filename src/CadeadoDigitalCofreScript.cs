@@ -24,16 +24,16 @@ public class CadeadoDigitalCofreScript : MonoBehaviour {
 		
 		portaCofre = GameObject.Find("PortaCofre");
 		
-		// The code entry scene leaves SenhaDigitada set, and this comparison on load decides
-		// whether the safe is open.
-		GameGlobalVariables.SenhaCofreCorreta =
+		// The code entry scene leaves SenhaDigitada set, and a match on load opens the safe for
+		// good.
+		GameGlobalVariables.SenhaCofreCorreta |=
 			GameGlobalVariables.SenhaDigitada == GameGlobalVariables.SenhaCofre;
 		
 		// The relic and matches inside cannot be clicked until the safe is open.
 		if (!GameGlobalVariables.SenhaCofreCorreta)
 		{
-			(GameObject.Find("SegundaReliquea").GetComponent<BoxCollider>()).active = false;
-			(GameObject.Find("CaixaFosforos").GetComponent<BoxCollider>()).active = false;
+			(GameObject.Find("SegundaReliquea").GetComponent<BoxCollider>()).enabled = false;
+			(GameObject.Find("CaixaFosforos").GetComponent<BoxCollider>()).enabled = false;
 			
 			guiMessageCommandScript.OnClickResposta += new GuiMessageCommand.clickResposta(CadeadoDigitalScript_OnClickResposta);
 			
@@ -48,8 +48,8 @@ public class CadeadoDigitalCofreScript : MonoBehaviour {
 		}
 		else
 		{
-			(GameObject.Find("SegundaReliquea").GetComponent<BoxCollider>()).active = true;
-			(GameObject.Find("CaixaFosforos").GetComponent<BoxCollider>()).active = true;
+			(GameObject.Find("SegundaReliquea").GetComponent<BoxCollider>()).enabled = true;
+			(GameObject.Find("CaixaFosforos").GetComponent<BoxCollider>()).enabled = true;
 			
 			// Correct code: the safe door and the lock prompt are removed, so the lock cannot be
 			// used again.

@@ -25,7 +25,7 @@ public class CadeadoDigitalScript : MonoBehaviour {
 		grade = GameObject.Find("Grade");
 		
 		// Same check as the safe lock, but against the gate code.
-		GameGlobalVariables.SenhaGradeCorreta =
+		GameGlobalVariables.SenhaGradeCorreta |=
 			GameGlobalVariables.SenhaDigitada == GameGlobalVariables.SenhaGrade;
 		
 		if (!GameGlobalVariables.SenhaGradeCorreta)

@@ -97,6 +97,13 @@ public class CadeadosTests : TesteCena {
 		Assert.Null(cadeado.GetComponent<GuiMessageCommand>());
 		Assert.Equal(new Color(0, 255, 0), cadeado.renderer.materials[2].color);
 		Assert.Equal(new[] { 33.8f, -5.1f }, new[] { jogador.transform.position.x, jogador.transform.position.z });
+		
+		// The keypad used for the safe leaves the gate open.
+		GameGlobalVariables.SenhaDigitada = "596728";
+		Cadeado(typeof(CadeadoDigitalScript));
+		new GameObject("Grade");
+		Engine.Frame(Quadro);
+		Assert.Null(GameObject.Find("Grade"));
 	}
 	
 	[Fact]
@@ -114,7 +121,7 @@ public class CadeadosTests : TesteCena {
 		new GameObject("PortaCofre");
 		BoxCollider reliquea = Criar<BoxCollider>("SegundaReliquea"), fosforos = Criar<BoxCollider>("CaixaFosforos");
 		Engine.Frame(Quadro);
-		Assert.False(reliquea.active || fosforos.active);
+		Assert.False(reliquea.enabled || fosforos.enabled);
 		
 		GameGlobalVariables.SenhaDigitada = "596728";
 		Application.LoadLevel("CenaSalaCofre");
@@ -126,6 +133,13 @@ public class CadeadosTests : TesteCena {
 		Engine.Frame(Quadro);
 		Assert.Null(GameObject.Find("PortaCofre"));
 		Assert.Null(cadeado.GetComponent<GuiMessageCommand>());
-		Assert.True(reliquea.active && fosforos.active);
+		Assert.True(reliquea.enabled && fosforos.enabled);
+		
+		// The keypad used for the gate leaves the safe open.
+		GameGlobalVariables.SenhaDigitada = "2272";
+		Cadeado(typeof(CadeadoDigitalCofreScript));
+		new GameObject("PortaCofre");
+		Engine.Frame(Quadro);
+		Assert.Null(GameObject.Find("PortaCofre"));
 	}
 }

@@ -85,7 +85,10 @@ namespace UnityEngine
 		}
 	}
 
-	public class Collider : Component { }
+	public class Collider : Component
+	{
+		public bool enabled = true;
+	}
 
 	public class BoxCollider : Collider { }
 
