@@ -51,6 +51,8 @@ public class EstanteLivrosSecretaScript : MonoBehaviour {
 	void guiCommand_OnClickResposta ()
 	{		
 		GetComponent<ParticleRenderer>().enabled = true;
+		// One reply starts the burn; later presses must not restart its clock.
+		GetComponent<GuiMessageCommand>().OnClickResposta -= guiCommand_OnClickResposta;
 		
 		pegarFogo = true;
 		ultimoPegaFogo = Time.time;

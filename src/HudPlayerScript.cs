@@ -80,7 +80,7 @@ public class HudPlayerScript : MonoBehaviour {
 			
 			// Segment x is drawn at x times the texture width plus 20 px, so the bar begins one
 			// width to the right of that margin.
-			GUI.DrawTexture(new Rect((MedidorSanidade.width * x) + 20,27,MedidorSanidade.width,15),MedidorSanidade,ScaleMode.StretchToFill,true);
+			GUI.DrawTexture(new Rect((MedidorSanidade.width * x) + 20,27,MedidorSanidade.width,15),MedidorSanidade,ScaleMode.StretchToFill,drawHighLightEffect);
 		}
 		
 		
