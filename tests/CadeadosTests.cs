@@ -43,6 +43,15 @@ public class CadeadosTests : TesteCena {
 		return cadeado;
 	}
 	
+	// The room loads with the lock, its door and the code last typed; gives the door if it stays.
+	static GameObject Carregar (System.Type script, string porta, string codigo) {
+		GameGlobalVariables.SenhaDigitada = codigo;
+		Cadeado(script);
+		new GameObject(porta);
+		Engine.Frame(Quadro);
+		return GameObject.Find(porta);
+	}
+	
 	[Fact]
 	public void TecladoJuntaOsDigitosEVoltaUmaVez () {
 		GameGlobalVariables.CenaVoltarDepoisDigitarSenha = "CenaSalaPilares";
@@ -99,20 +108,12 @@ public class CadeadosTests : TesteCena {
 		Assert.Equal(new[] { 33.8f, -5.1f }, new[] { jogador.transform.position.x, jogador.transform.position.z });
 		
 		// The keypad used for the safe leaves the gate open.
-		GameGlobalVariables.SenhaDigitada = "596728";
-		Cadeado(typeof(CadeadoDigitalScript));
-		new GameObject("Grade");
-		Engine.Frame(Quadro);
-		Assert.Null(GameObject.Find("Grade"));
+		Assert.Null(Carregar(typeof(CadeadoDigitalScript), "Grade", "596728"));
 	}
 	
 	[Fact]
 	public void GradeFicaFechadaComOCodigoErrado () {
-		GameGlobalVariables.SenhaDigitada = "2273";
-		Cadeado(typeof(CadeadoDigitalScript));
-		new GameObject("Grade");
-		Engine.Frame(Quadro);
-		Assert.NotNull(GameObject.Find("Grade"));
+		Assert.NotNull(Carregar(typeof(CadeadoDigitalScript), "Grade", "2273"));
 	}
 	
 	[Fact]
@@ -136,10 +137,6 @@ public class CadeadosTests : TesteCena {
 		Assert.True(reliquea.enabled && fosforos.enabled);
 		
 		// The keypad used for the gate leaves the safe open.
-		GameGlobalVariables.SenhaDigitada = "2272";
-		Cadeado(typeof(CadeadoDigitalCofreScript));
-		new GameObject("PortaCofre");
-		Engine.Frame(Quadro);
-		Assert.Null(GameObject.Find("PortaCofre"));
+		Assert.Null(Carregar(typeof(CadeadoDigitalCofreScript), "PortaCofre", "2272"));
 	}
 }
