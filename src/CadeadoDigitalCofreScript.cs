@@ -35,7 +35,7 @@ public class CadeadoDigitalCofreScript : MonoBehaviour {
 			(GameObject.Find("SegundaReliquea").GetComponent<BoxCollider>()).enabled = false;
 			(GameObject.Find("CaixaFosforos").GetComponent<BoxCollider>()).enabled = false;
 			
-			guiMessageCommandScript.OnClickResposta += new GuiMessageCommand.clickResposta(CadeadoDigitalScript_OnClickResposta);
+			guiMessageCommandScript.OnClickResposta += new GuiMessageCommand.clickResposta(CadeadoDigitalCofreScript_OnClickResposta);
 			
 			player = GameObject.Find("PlayerPreFab");
 			
@@ -60,7 +60,7 @@ public class CadeadoDigitalCofreScript : MonoBehaviour {
 		exibirEntradaSenha = false;
 	}
 
-	void CadeadoDigitalScript_OnClickResposta ()
+	void CadeadoDigitalCofreScript_OnClickResposta ()
 	{		
 		// The code entry scene uses this to return here, and the player comes back facing the lock
 		// at the position set below.
