@@ -12,7 +12,7 @@ public class ChaveMestreScript : MonoBehaviour {
         {
             // The prompt and its Return handler are wired only when all three relics are held;
             // otherwise only a refusal message is set.
-            if (GameGlobalVariables.PegouPrimeiraReliquea && GameGlobalVariables.PegouSegundaReliquea && GameGlobalVariables.PegouTereiraReliquea)            
+            if (GameGlobalVariables.PegouPrimeiraReliquea && GameGlobalVariables.PegouSegundaReliquea && GameGlobalVariables.PegouTerceiraReliquea)            
             {
                 this.GetComponent<GuiMessageCommand>().Mensagem = "Deseja utilizar as reliqueas?";
                 this.GetComponent<GuiMessageCommand>().MessangemResposta = "Sim";

@@ -16,7 +16,7 @@ static class GameGlobalVariables {
 	
 	public static bool PegouSegundaReliquea = false;
 	
-	public static bool PegouTereiraReliquea = false;
+	public static bool PegouTerceiraReliquea = false;
 	
 	/// <summary>
 	/// Scene loaded by the door-opening animation when it finishes.

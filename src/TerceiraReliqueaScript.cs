@@ -5,7 +5,7 @@ public class TerceiraReliqueaScript : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Third relic; once taken it is removed on each later load.
-		if (!GameGlobalVariables.PegouTereiraReliquea)
+		if (!GameGlobalVariables.PegouTerceiraReliquea)
 			GetComponent<GuiMessageCommand>().OnClickResposta += new GuiMessageCommand.clickResposta(TerceiraReliqueaScript_OnClickResposta);
 		else
 			Destroy(gameObject);
@@ -13,7 +13,7 @@ public class TerceiraReliqueaScript : MonoBehaviour {
 
 	void TerceiraReliqueaScript_OnClickResposta ()
 	{
-		GameGlobalVariables.PegouTereiraReliquea = true;
+		GameGlobalVariables.PegouTerceiraReliquea = true;
 		Destroy (gameObject);
 	}
 	

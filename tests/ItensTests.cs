@@ -14,7 +14,7 @@ public class ItensTests : TesteCena {
 	[InlineData(typeof(FusivelScript), "PegouFusivel")]
 	[InlineData(typeof(PrimeiraChaveScript), "PegouPrimeiraReliquea")]
 	[InlineData(typeof(SegundaReliqueaScript), "PegouSegundaReliquea")]
-	[InlineData(typeof(TerceiraReliqueaScript), "PegouTereiraReliquea")]
+	[InlineData(typeof(TerceiraReliqueaScript), "PegouTerceiraReliquea")]
 	[InlineData(typeof(GalaoGasolinaScript), "PegouGalaoGasolina")]
 	[InlineData(typeof(CaixaFosforosDcript), "PegouCaixaFosforos")]
 	public void ItemPegoSomeAgoraEEmCadaVolta (Type item, string flag) {
@@ -128,7 +128,7 @@ public class ItensTests : TesteCena {
 		Assert.NotNull(GameObject.Find("TampaCupula"));
 		Engine.Reset();
 		
-		GameGlobalVariables.PegouPrimeiraReliquea = GameGlobalVariables.PegouSegundaReliquea = GameGlobalVariables.PegouTereiraReliquea = true;
+		GameGlobalVariables.PegouPrimeiraReliquea = GameGlobalVariables.PegouSegundaReliquea = GameGlobalVariables.PegouTerceiraReliquea = true;
 		jogador = Jogador();
 		cupula = Cupula();
 		Responder(jogador, cupula);
