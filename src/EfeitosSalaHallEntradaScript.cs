@@ -32,9 +32,7 @@ public class EfeitosSalaHallEntradaScript : MonoBehaviour {
 	
 	int ObterTempoNovoRelampago()
 	{
-		int tempo = Random.Range(3, 6);
-		
-		return tempo;
+		return Random.Range(3, 6);
 	}
 	
 	
