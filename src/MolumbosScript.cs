@@ -23,28 +23,28 @@ public class MolumbosScript : MonoBehaviour {
 	private Vector3 SorteiaDirecao() {
 		
 		// Each axis is independently set to +1 or -1, a diagonal move.
-		Vector3 teste = new Vector3(0, 0, 0);
+		Vector3 direcaoSorteada = new Vector3(0, 0, 0);
 		
 		if (Random.Range(0, 100) % 2 == 0) {
-			teste.x = 1;
+			direcaoSorteada.x = 1;
 		} else {
-			teste.x = -1;
+			direcaoSorteada.x = -1;
 		}
 		
 		if (Random.Range(0, 200) % 2 == 0) {
-			teste.y = 1;
+			direcaoSorteada.y = 1;
 		} else {
-			teste.y = -1;
+			direcaoSorteada.y = -1;
 		}
 		
 		if (Random.Range(0, 250) % 2 == 0) {
-			teste.z = 1;
+			direcaoSorteada.z = 1;
 		} else {
-			teste.z = -1;
+			direcaoSorteada.z = -1;
 		}
 		
 		
-		return teste;
+		return direcaoSorteada;
 	}
 	
 	CharacterController controller;
